@@ -16,10 +16,7 @@ public static class Globalvar  {
 	public static int carUpgrade=1;
 	public static int stars;
 	public static bool autoBoost;
-	/// <summary>
-	/// While this is true, the health failure check never runs.
-	/// </summary>
-	public static bool hideHud=true;
+	public static bool hideHud=false;
 	enum gamestate {
 		circuit ,lapknock ,timeattack};
 }

@@ -39,7 +39,7 @@ public class _hudUI : MonoBehaviour
     public float PlayerSpeed;
     double  distancee ;
     public static bool ShowWrongWay = false;
-    public static float Timer_arj; //timer
+    public static float Timer_dallelix; //timer
     public static bool ShowAir = false; //airborn?
 	
 	
@@ -97,7 +97,7 @@ public class _hudUI : MonoBehaviour
 
         GUI.Label(new Rect(Screen.width / 1.4f, Screen.height / 250, 199.98f, 36.19f), "" + _instance.FormatTime(_RaceManager.TimeTotal, false, 2));//format time 
         // Race time divided by 70, rounded to two places: 140 seconds gives 2.
-        Timer_arj = (float)System.Math.Round(_RaceManager.TimeTotal / 70d, 2);
+        Timer_dallelix = (float)System.Math.Round(_RaceManager.TimeTotal / 70d, 2);
         // No distance builds up while going the wrong way or while the game is paused at timeScale
         // 0.
         if (!ShowWrongWay && Time.timeScale != 0)

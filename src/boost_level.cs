@@ -44,7 +44,7 @@ public class boost_level : MonoBehaviour {
 		{	
 			Destroy(nitroInstance);
 			effectsInst = Instantiate(effects,this.transform.position,Quaternion.Euler(new Vector3(0,this.transform.localEulerAngles.y-180,0))) as GameObject;
-			StartCoroutine("respawn");
+			StartCoroutine(respawn(nitro));
 		}
 
 	

@@ -124,8 +124,8 @@ public class upgrade : MonoBehaviour {
 					}
 					// The coin check and deduction run only for the shown car; a car already
 					// unlocked can still be bought again.
-					if(hit.transform.name == "buy_btn" && Menu_pg.TotalCoins_arj >= coastofVehicle[RR-1]){
-						Menu_pg.TotalCoins_arj = Menu_pg.TotalCoins_arj - coastofVehicle[RR-1];
+					if(hit.transform.name == "buy_btn" && Globalvar.currency >= coastofVehicle[RR-1]){
+						Globalvar.currency = Globalvar.currency - coastofVehicle[RR-1];
 						carstatus [RR-1] = "unlocked";
 						if(RR == 2)
 						PlayerPrefs.SetString (GameEnums.Vehicles2Unlockedd,"unlocked");
@@ -246,7 +246,7 @@ public class upgrade : MonoBehaviour {
 
 		GUI.skin = hudGUI;
 		GUI.skin.box.fontSize = Screen.width / 40;
-		GUI.Box(new Rect(Screen.width / 5.8f,Screen.height/6.7f,Screen.width / 6,Screen.width/30),string.Empty +Menu_pg.TotalCoins_arj);
+		GUI.Box(new Rect(Screen.width / 5.8f,Screen.height/6.7f,Screen.width / 6,Screen.width/30),string.Empty +Globalvar.currency);
 		
 		// Car 1 has no price, so the cost box is shown only from car 2 on.
 		if(RR-1 >= 1)
