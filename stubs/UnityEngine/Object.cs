@@ -36,8 +36,9 @@ namespace UnityEngine {
 
 		public GameObject (string name) {
 			this.name = name;
+			transform = new Transform { gameObject = this };
+			components.Add(transform);
 			Engine.roots.Add(this);
-			transform = AddComponent<Transform>();
 		}
 
 		public Transform transform { get; private set; }
