@@ -113,10 +113,18 @@ public static class Game {
 		if (go.renderer) Console.WriteLine("  Renderer enabled " + go.renderer.enabled);
 		if (go.camera) Console.WriteLine("  Camera enabled " + go.camera.enabled);
 		if (go.rigidbody) Console.WriteLine("  velocity " + go.rigidbody.velocity + ", " + Math.Round(go.rigidbody.velocity.magnitude * 3.6f) + " km/h");
+		if (Camera.main && !go.guiTexture) Console.WriteLine("  screen point (" + Math.Round(ScreenPoint(go).x) + ", " + Math.Round(ScreenPoint(go).y) + ")");
+	}
+
+	/// <summary>Where to tap the object: the centre of its GUITexture, else where the main camera sees it.</summary>
+	public static Vector2 ScreenPoint (GameObject go) {
+		if (go.guiTexture) {
+			Rect r = go.guiTexture.GetScreenRect();
+			return new Vector2(r.x + r.width / 2, r.y + r.height / 2);
+		}
 		Camera main = Camera.main;
-		if (!main || go.guiTexture) return;
 		float height = main.orthographicSize * 2, width = height * Screen.width / Screen.height;
 		Vector3 d = go.transform.position - main.transform.position;
-		Console.WriteLine("  screen point (" + Math.Round((d.x / width + 0.5f) * Screen.width) + ", " + Math.Round((d.y / height + 0.5f) * Screen.height) + ")");
+		return new Vector2((d.x / width + 0.5f) * Screen.width, (d.y / height + 0.5f) * Screen.height);
 	}
 }

@@ -78,7 +78,7 @@ public static class Levels {
 			storeCars[i].AddComponent<carinfo>().carcost = prices[i];
 		}
 		for (int i = 1; i <= 12; i++) Resources.assets["Player" + i] = PlayerCar("Player" + i);
-		aiCar = Seen(Engine.Prefab("AICar"));
+		aiCar = Box(Seen(Engine.Prefab("AICar")), 1.8f, 1, 4);
 		aiCar.tag = "AI";
 		aiCar.transform.position = new Vector3(3, 0.5f, 10);
 		aiCar.AddComponent<Rigidbody>();

@@ -42,12 +42,10 @@ public class resetAllObstacles : MonoBehaviour {
 			{
 				// Index 0 is the group's own transform, so 1-3 are descendants; fewer than three
 				// throws.
-				Transform[] childrens1 = thisObstacles_1.GetComponentsInChildren<Transform>(); 
+				Transform[] childrens1 = thisObstacles_1.GetComponentsInChildren<Transform>(true); 
 				
 				print(childrens1.Length+" :: length");
 				
-				// GetComponentsInChildren skips inactive objects, so hidden children shift these
-				// indices.
 				childrens1[1].gameObject.SetActive(true);
 				
 				childrens1[2].gameObject.SetActive(true);
@@ -57,7 +55,7 @@ public class resetAllObstacles : MonoBehaviour {
 			}
 			if (thisObstacles_2) 
 			{
-				Transform[] childrens2 = thisObstacles_2.GetComponentsInChildren<Transform>(); 
+				Transform[] childrens2 = thisObstacles_2.GetComponentsInChildren<Transform>(true); 
 				
 				print(childrens2.Length+" :: 2length");
 				
@@ -70,7 +68,7 @@ public class resetAllObstacles : MonoBehaviour {
 
 			if (thisObstacles_3) 
 			{
-				Transform[] childrens3 = thisObstacles_3.GetComponentsInChildren<Transform>(); 
+				Transform[] childrens3 = thisObstacles_3.GetComponentsInChildren<Transform>(true); 
 				
 				print(childrens3.Length+" :: 3length");
 				
@@ -83,7 +81,7 @@ public class resetAllObstacles : MonoBehaviour {
 
 			if (thisObstacles_4) 
 			{
-				Transform[] childrens4 = thisObstacles_4.GetComponentsInChildren<Transform>(); 
+				Transform[] childrens4 = thisObstacles_4.GetComponentsInChildren<Transform>(true); 
 				
 				print(childrens4.Length+" :: 4length");
 				
