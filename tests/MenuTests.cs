@@ -35,6 +35,9 @@ public class MenuTests {
 		Play.Do("swipe 900 360 400 360", "wait 2");
 		Assert.True(Play.Find("survial").transform.position.z < -7.5f);
 		Assert.True(Play.Find("career").transform.position.x > 4);
+		Play.Do("swipe 400 360 900 360", "wait 2");
+		Assert.True(Play.Find("career").transform.position.z < -7.5f);
+		Play.Do("swipe 900 360 400 360", "wait 2");
 		Play.Do("tap 640 360");
 		Assert.Equal("survival", Globalvar.gamestates);
 		Assert.Equal(2, Application.loadedLevel);
@@ -88,6 +91,10 @@ public class MenuTests {
 		Assert.False(Play.Find<Renderer>("play_btn").enabled);
 		Play.Tap("play_btn");
 		Assert.Equal(3, Application.loadedLevel);
+		Globalvar.currency = 4999;
+		Play.Tap("buy_btn");
+		Assert.True(Play.Find("Locked").activeSelf);
+		Globalvar.currency = 50000;
 		Play.Tap("buy_btn");
 		Assert.Equal(45000, Globalvar.currency);
 		Assert.Equal("unlocked", PlayerPrefs.GetString(GameEnums.Vehicles2Unlockedd));
@@ -102,6 +109,14 @@ public class MenuTests {
 		Assert.Equal("Loading", Application.loadedLevelName);
 		Play.Do("wait 0.3");
 		Assert.Equal("lvl2", Application.loadedLevelName);
+		PlayerPrefs.SetString(GameEnums.AllVehiclesUnlock, "true");
+		Play.Do("load garage", "wait 0.1");
+		for (int car = 2; car <= 3; car++) {
+			Play.Tap("Next_veh");
+			Play.Do("wait 1");
+		}
+		Assert.False(Play.Find("Locked").activeSelf);
+		Assert.Equal("unlocked", PlayerPrefs.GetString(GameEnums.Vehicles9Unlockedd));
 	}
 
 	[Fact]

@@ -48,6 +48,11 @@ public class RaceTests {
 		Play.Do("wait 4");
 		Assert.Equal(left + 0.1f, RGKCar_Nitro.NitroleftInstance, 2);
 		Assert.False(Play.Find<GUITexture>("nitro_btn").enabled);
+		Play.Do("hold 1100 100 1");
+		float dry = Play.Find("Player").rigidbody.velocity.z;
+		Play.Do("hold 1100 100 0.5");
+		Assert.Equal(dry, Play.Find("Player").rigidbody.velocity.z);
+		Assert.False(Play.Find("nitroFire").activeSelf);
 	}
 
 	[Fact]
