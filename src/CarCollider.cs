@@ -1,8 +1,6 @@
-using UnityEngine;
-
 /// <summary>
 /// Holds whether the gates are open; a race opens them at its start and again after a crash.
 /// </summary>
-public class CarCollider : MonoBehaviour {
+public static class CarCollider {
 	public static bool openGates;
 }

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// PlayerPrefs keys of the garage: one per car from 2 to 9, and one for all cars at once.
 /// </summary>
