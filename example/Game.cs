@@ -108,12 +108,16 @@ public static class Game {
 		if (!go) return;
 		Console.WriteLine(go.name + ": active " + go.activeInHierarchy + ", position " + go.transform.position + ", euler " + go.transform.eulerAngles);
 		if (go.guiTexture) Console.WriteLine("  GUITexture enabled " + go.guiTexture.enabled + ", screen rect " + go.guiTexture.GetScreenRect());
-		if (go.GetComponent<GUIText>()) Console.WriteLine("  text \"" + go.GetComponent<GUIText>().text + "\", enabled " + go.GetComponent<GUIText>().enabled);
-		if (go.GetComponent<TextMesh>()) Console.WriteLine("  text \"" + go.GetComponent<TextMesh>().text + "\"");
+		GUIText text = go.GetComponent<GUIText>();
+		TextMesh mesh = go.GetComponent<TextMesh>();
+		if (text) Console.WriteLine("  text \"" + text.text + "\", enabled " + text.enabled);
+		if (mesh) Console.WriteLine("  text \"" + mesh.text + "\"");
 		if (go.renderer) Console.WriteLine("  Renderer enabled " + go.renderer.enabled);
 		if (go.camera) Console.WriteLine("  Camera enabled " + go.camera.enabled);
 		if (go.rigidbody) Console.WriteLine("  velocity " + go.rigidbody.velocity + ", " + Math.Round(go.rigidbody.velocity.magnitude * 3.6f) + " km/h");
-		if (Camera.main && !go.guiTexture) Console.WriteLine("  screen point (" + Math.Round(ScreenPoint(go).x) + ", " + Math.Round(ScreenPoint(go).y) + ")");
+		if (!Camera.main || go.guiTexture) return;
+		Vector2 point = ScreenPoint(go);
+		Console.WriteLine("  screen point (" + Math.Round(point.x) + ", " + Math.Round(point.y) + ")");
 	}
 
 	/// <summary>Where to tap the object: the centre of its GUITexture, else where the main camera sees it.</summary>

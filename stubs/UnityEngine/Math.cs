@@ -86,7 +86,7 @@ namespace UnityEngine {
 
 		static float Degrees (double radians) {
 			float d = (float)(radians * Mathf.Rad2Deg) % 360;
-			return d < 0 ? d + 360 : d;
+			return d < 0 ? d + 360 : d == 0 ? 0 : d;
 		}
 
 		public static Quaternion operator * (Quaternion a, Quaternion b) {
