@@ -9,7 +9,7 @@ using RacingGameKit;
 
 public static class Game {
 	const string Usage = "commands: tap X Y | swipe X1 Y1 X2 Y2 | hold X Y S | key NAME S | tilt X Y | wait S"
-		+ " | enter|stay|exit|collide A B | drive KMH | lap N | load LEVEL | show NAME | gui";
+		+ " | enter|stay|exit|collide A B | drive KMH | place X Y Z | lap N | load LEVEL | show NAME | gui";
 
 	public static void Main () {
 		Start();
@@ -58,14 +58,19 @@ public static class Game {
 				case "collide": Touch(words[1], words[2], "OnCollisionEnter"); break;
 				case "drive":
 					GameObject car = Find("Player");
-					if (car) car.rigidbody.velocity = car.transform.forward * (n[0] / 3.6f);
+					if (car) {
+						car.rigidbody.velocity = car.transform.forward * (n[0] / 3.6f);
+						foreach (WheelCollider wheel in car.GetComponentsInChildren<WheelCollider>()) wheel.rpm = n[0] / 3.6f / (2 * (float)Math.PI * wheel.radius) * 60;
+					}
 					Engine.Frame();
 					break;
+				case "place": Find("Player").transform.position = new Vector3(n[0], n[1], n[2]); Engine.Frame(); break;
 				case "lap": Find("_RaceManager").GetComponent<Race_Manager>().RaceActiveLap = (int)n[0]; Engine.Frame(); break;
 				case "load":
 					int index;
 					if (int.TryParse(words[1], out index)) Application.LoadLevel(index); else Application.LoadLevel(words[1]);
-					Engine.Frame();
+					Engine.Frame(); // the level loads at the end of this frame
+					Engine.Frame(); // and its scripts start in this one
 					break;
 				case "show": Show(string.Join(" ", words.Skip(1))); break;
 				case "gui": foreach (string drawn in GUI.drawn) Console.WriteLine(drawn); break;

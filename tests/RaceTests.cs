@@ -27,7 +27,7 @@ public class RaceTests {
 		Play.Race();
 		Play.Do("drive 100", "wait 5", "enter Coin1 Player");
 		Assert.Contains(GUI.drawn, s => s.EndsWith(" 100"));
-		Assert.Contains(GUI.drawn, s => s.EndsWith(" 0:05.13"));
+		Assert.Contains(GUI.drawn, s => s.EndsWith(" 0:05.15"));
 		Assert.Contains(GUI.drawn, s => s.EndsWith(": 3"));
 		Assert.Contains(GUI.drawn, s => s.EndsWith(" : 10"));
 	}
@@ -208,21 +208,19 @@ public class RaceTests {
 		Play.Race();
 		GameObject wheel = Play.Find("WheelFL");
 		Assert.Equal(0.4f, wheel.transform.position.y, 3);
-		Play.Find<WheelCollider>("ColliderFL").rpm = 100;
-		Play.Do("wait 0.5");
-		Assert.Equal(300 - 600 / 60f, wheel.transform.localEulerAngles.x, 0);
-		GameObject car = Play.Find("Player");
-		car.transform.position = new Vector3(4.5f, 0.5f, 5);
-		Play.Do("wait 0.1");
+		Play.Do("drive 10", "wait 0.1");
+		float rpm = 10 / 3.6f / (2 * (float)System.Math.PI * 0.4f) * 60;
+		Assert.Equal(6 * rpm * 6 / 60, wheel.transform.localEulerAngles.x, 1);
+		Play.Do("place 4.5 0.5 5");
 		Assert.Equal(0.5f - 0.3f, Play.Find("WheelFR").transform.position.y, 3);
-		Assert.True(car.rigidbody.velocity.y > 0);
+		Assert.True(Play.Find("Player").rigidbody.velocity.y > 0);
 	}
 
 	[Fact]
 	public void SceneObjectsScrollSpinSwingTiltAndAdapt () {
 		Play.Do("load menu", "wait 0.5");
 		Assert.NotEqual(0, Play.Find("Main Camera").transform.eulerAngles.x);
-		Assert.Equal(2 * 30, Play.Find("menuWheel").transform.eulerAngles.z, 1);
+		Assert.Equal(2 * 31, Play.Find("menuWheel").transform.eulerAngles.z, 1);
 		float swing = 30 * Mathf.Sin(0.5f * Time.time) * Mathf.Deg2Rad;
 		Assert.Equal(Mathf.Sin(swing), Mathf.Sin(Play.Find("menuCar").transform.localEulerAngles.y * Mathf.Deg2Rad), 3);
 		Play.Do("tilt 1 0", "wait 0.5");
@@ -234,7 +232,7 @@ public class RaceTests {
 		Play.Race();
 		Assert.True(Play.Find<Renderer>("ArrowPanel").material.mainTextureOffset.x > 0);
 		Play.Do("wait 1");
-		Assert.Equal(13 * 66 / 60f, Play.Find("RotatingTrack").transform.eulerAngles.z, 0);
+		Assert.Equal(13 * 67 / 60f, Play.Find("RotatingTrack").transform.eulerAngles.z, 0);
 		Assert.Equal(new Rect(0, 0, 1280, 80), Play.Find<GUITexture>("footerMain").pixelInset);
 		Assert.Equal("Self-Illumin/Diffuse", Play.Find<Renderer>("Billboard").material.shader.name);
 		Assert.NotNull(Play.Find("body").GetComponent<EasyflowObject>());
