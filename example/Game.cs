@@ -112,13 +112,14 @@ public static class Game {
 		GameObject go = Find(name);
 		if (!go) return;
 		Console.WriteLine(go.name + ": active " + go.activeInHierarchy + ", position " + go.transform.position + ", euler " + go.transform.eulerAngles);
-		if (go.guiTexture) Console.WriteLine("  GUITexture enabled " + go.guiTexture.enabled + ", screen rect " + go.guiTexture.GetScreenRect());
+		if (go.guiTexture) Console.WriteLine("  GUITexture enabled " + go.guiTexture.enabled + ", texture " + (go.guiTexture.texture ? go.guiTexture.texture.name : "none") + ", screen rect " + go.guiTexture.GetScreenRect());
 		GUIText text = go.GetComponent<GUIText>();
 		TextMesh mesh = go.GetComponent<TextMesh>();
 		if (text) Console.WriteLine("  text \"" + text.text + "\", enabled " + text.enabled);
 		if (mesh) Console.WriteLine("  text \"" + mesh.text + "\"");
 		if (go.renderer) Console.WriteLine("  Renderer enabled " + go.renderer.enabled);
 		if (go.camera) Console.WriteLine("  Camera enabled " + go.camera.enabled);
+		if (go.audio) Console.WriteLine("  AudioSource " + (go.audio.isPlaying ? "playing " + go.audio.clip.name + " at " + go.audio.time.ToString("0.00") + " s" : "silent"));
 		if (go.rigidbody) Console.WriteLine("  velocity " + go.rigidbody.velocity + ", " + Math.Round(go.rigidbody.velocity.magnitude * 3.6f) + " km/h");
 		if (!Camera.main || go.guiTexture) return;
 		Vector2 point = ScreenPoint(go);

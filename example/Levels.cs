@@ -60,7 +60,7 @@ public static class Levels {
 	}
 
 	static AudioClip Clip (string name) {
-		return new AudioClip { name = name };
+		return new AudioClip { name = name, length = 1 };
 	}
 
 	static GameObject MainCamera (string name, float x, float y, float z) {

@@ -107,6 +107,8 @@ public class RGKCar_Nitro : MonoBehaviour
 		  }
 			else
 			 {
+				  fire.SetActive(false);
+				  PlayOnce = true;
 				  if(NitroleftInstance < NitroLevel)
 							{
 								_hudUI.ShowAir = false;

@@ -13,7 +13,8 @@ public class SoundManager : MonoBehaviour {
         if (Application.loadedLevelName == "menu" || stopSoundbgloop)
         {
             stopSoundbgloop = false;
-            audio.PlayOneShot(Menu_snd);
+            audio.clip = Menu_snd;
+            audio.Play();
             audio.mute =false;
             audio.loop = true;
         }

@@ -9,16 +9,13 @@ public class _hudUI : MonoBehaviour
     public GUISkin hudGUI2;
     public float btnXpos = 10f, btnYpos = 10f, hieght = 100f, width = 100f;
 	public string name = string.Empty;
-	 /// <summary>
-	 /// These assignments write only to the parameters, so the fields keep their values.
-	 /// </summary>
 	 public _hudUI(float x, float y, float w, float h, string names){
 		
-		 x = btnXpos;
-		 y = btnYpos;
-		 w = width;
-		 h = hieght;
-		 names = name;
+		 btnXpos = x;
+		 btnYpos = y;
+		 width = w;
+		 hieght = h;
+		 name = names;
 		 
 		}
     /// <summary>
@@ -83,8 +80,7 @@ public class _hudUI : MonoBehaviour
 
     }
     /// <summary>
-    /// OnGUI can run several times per frame, and each call adds to distancee, so distance grows
-    /// with the number of GUI events as well as with time.
+    /// OnGUI runs for several events per frame; distancee grows only on the Repaint, once a frame.
     /// </summary>
     void OnGUI()
     {
@@ -100,11 +96,10 @@ public class _hudUI : MonoBehaviour
         Timer_dallelix = (float)System.Math.Round(_RaceManager.TimeTotal / 70d, 2);
         // No distance builds up while going the wrong way or while the game is paused at timeScale
         // 0.
-        if (!ShowWrongWay && Time.timeScale != 0)
+        if (!ShowWrongWay && Time.timeScale != 0 && Event.current.type == EventType.Repaint)
         {
-            // Each step grows with total race time, so the same speed adds more distance later in
-            // the race. At speed 100 and 265 seconds, each call adds 1.
-            distancee += _instance.PlayerSpeed * _RaceManager.TimeTotal / 26500;
+            // Metres travelled this frame: the speed is in km/h.
+            distancee += _instance.PlayerSpeed / 3.6f * Time.deltaTime;
         }
 
         roundedDistance = (int)System.Math.Round(distancee, 0);

@@ -42,7 +42,7 @@ public class boost_level : MonoBehaviour {
 
 		if(obj.collider.gameObject.tag == "AI")
 		{	
-			Destroy(nitroInstance);
+			nitro.SetActive(false);
 			effectsInst = Instantiate(effects,this.transform.position,Quaternion.Euler(new Vector3(0,this.transform.localEulerAngles.y-180,0))) as GameObject;
 			StartCoroutine(respawn(nitro));
 		}

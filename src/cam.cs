@@ -36,7 +36,7 @@ public class cam : MonoBehaviour {
 	}
 	
 	// localEulerAngles reports 0 to 360, so a tilt of -2 degrees reads as 358; this range catches
-	// tilts past +4 without catching small negative ones.
+	// tilts past +4 without catching small negative ones; the one below catches tilts past -4.
 	if(transform.localEulerAngles.z>4)
 	{
 		if(transform.localEulerAngles.z<350)
@@ -47,7 +47,7 @@ public class cam : MonoBehaviour {
 	}
 	
 	
-	if(transform.localEulerAngles.z<356)
+	if(transform.localEulerAngles.z<356 && transform.localEulerAngles.z>180)
 	{
 		left=true;
 		right=false;
@@ -65,7 +65,7 @@ public class cam : MonoBehaviour {
 	}
 	
 	
-	if(transform.localEulerAngles.y<356)
+	if(transform.localEulerAngles.y<356 && transform.localEulerAngles.y>180)
 	{
 		top=true;
 		bottom=false;

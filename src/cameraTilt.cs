@@ -17,10 +17,11 @@ public class cameraTilt : MonoBehaviour {
 	void Update ()
 	{
 	  float tempSpeed = Time.deltaTime * speed;
-		// The quaternion is edited component by component and not normalised, so large tilts skew
-		// the rotation instead of mapping to angles.
+		// The quaternion is edited component by component, then normalised so it stays a rotation.
 		localRotation.y += Input.acceleration.x * tempSpeed;
 		localRotation.x += Input.acceleration.y * tempSpeed;
+		float length = Mathf.Sqrt(Quaternion.Dot(localRotation, localRotation));
+		localRotation.Set(localRotation.x / length, localRotation.y / length, localRotation.z / length, localRotation.w / length);
 
 		transform.rotation = localRotation;
 	}

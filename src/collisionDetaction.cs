@@ -22,8 +22,11 @@ public class collisionDetaction : MonoBehaviour {
  
  	void FixedUpdate () {
 		if (hit) {
-			audio.clip = collisionSound;
-			audio.Play ();
+			// Started only when not already playing, so the clip plays through during contact.
+			if (audio.clip != collisionSound || !audio.isPlaying) {
+				audio.clip = collisionSound;
+				audio.Play ();
+			}
 			// Health drains only while hit is set. Per second of contact it drops by 1/15, about
 			// 0.067.
 			RGKCar_health.HealthLeftInstance -= Time.deltaTime / 15;

@@ -22,6 +22,8 @@ public class optionScreen : MonoBehaviour {
 	void Start () 
 	{
 		guiTexture.pixelInset = new Rect (0, 0,  Screen.width/2,  Screen.height /1.20f);
+		sound.texture = soundbool ? soundOff : soundOn;
+		music.texture = musicbool ? musicOff : musicOn;
 	}
 	void Update () {
 		if (Input.GetKeyUp (KeyCode.Mouse0)) 

@@ -28,7 +28,7 @@ public class RaceTests {
 		Play.Do("drive 100", "wait 5", "enter Coin1 Player");
 		Assert.Contains(GUI.drawn, s => s.EndsWith(" 100"));
 		Assert.Contains(GUI.drawn, s => s.EndsWith(" 0:05.15"));
-		Assert.Contains(GUI.drawn, s => s.EndsWith(": 3"));
+		Assert.Contains(GUI.drawn, s => s.EndsWith(": 140"));
 		Assert.Contains(GUI.drawn, s => s.EndsWith(" : 10"));
 	}
 
@@ -48,6 +48,9 @@ public class RaceTests {
 		Play.Do("wait 4");
 		Assert.Equal(left + 0.1f, RGKCar_Nitro.NitroleftInstance, 2);
 		Assert.False(Play.Find<GUITexture>("nitro_btn").enabled);
+		Assert.False(Play.Find("nitroFire").activeSelf);
+		Play.Press(1100, 100);
+		Assert.True(Play.Find<AudioSource>("Player").isPlaying);
 		Play.Do("hold 1100 100 1");
 		float dry = Play.Find("Player").rigidbody.velocity.z;
 		Play.Do("hold 1100 100 0.5");
@@ -73,6 +76,7 @@ public class RaceTests {
 		Assert.True(Play.Find<Renderer>("fire").enabled);
 		for (int i = 0; i < 11; i++) Play.Do("stay Player side");
 		Assert.False(Play.Find<Renderer>("fire").enabled);
+		Assert.Equal(11 / 60f, Play.Find<AudioSource>("Player").time, 3);
 		Play.Do("exit Player side", "wait 1");
 		float health = RGKCar_health.HealthLeftInstance;
 		Assert.Equal(1 - 12 / 60f / 15, health, 3);
@@ -128,8 +132,9 @@ public class RaceTests {
 		Assert.True(RGKCar_Nitro.NitroleftInstance > 1);
 		Assert.False(Play.Find("padNitro").activeSelf);
 		Assert.True(GameObject.Find("effect(Clone)"));
-		Play.Do("wait 0.6", "enter BoostPad AICar(Clone)");
+		Play.Do("wait 0.6");
 		Assert.True(Play.Find("padNitro").activeSelf);
+		Play.Do("enter BoostPad AICar(Clone)");
 		Assert.False(Play.Find<Collider>("BoostPad").enabled);
 		Play.Do("wait 0.6");
 		Assert.True(Play.Find<Collider>("BoostPad").enabled);
@@ -224,7 +229,9 @@ public class RaceTests {
 		float swing = 30 * Mathf.Sin(0.5f * Time.time) * Mathf.Deg2Rad;
 		Assert.Equal(Mathf.Sin(swing), Mathf.Sin(Play.Find("menuCar").transform.localEulerAngles.y * Mathf.Deg2Rad), 3);
 		Play.Do("tilt 1 0", "wait 0.5");
-		Assert.NotEqual(0, Play.Find("Background").transform.rotation.y);
+		Quaternion tilt = Play.Find("Background").transform.rotation;
+		Assert.NotEqual(0, tilt.y);
+		Assert.Equal(1, Quaternion.Dot(tilt, tilt), 3);
 		Play.Do("load Store", "tap 600 360");
 		float yaw = Play.Find("Main Camera").transform.eulerAngles.y;
 		Play.Do("swipe 600 360 700 360");
@@ -247,6 +254,7 @@ public class RaceTests {
 		Assert.Equal("teleport", Play.Find<AudioSource>("Teleporter").playing.name);
 		Play.Do("load menu", "wait 0.1");
 		Assert.Equal("menu music", Play.Find<AudioSource>("SoundManager").playing.name);
-		Assert.True(Play.Find<AudioSource>("SoundManager").loop);
+		Play.Do("wait 1");
+		Assert.True(Play.Find<AudioSource>("SoundManager").isPlaying);
 	}
 }

@@ -104,15 +104,24 @@ namespace UnityEngine {
 		}
 	}
 
-	public class AudioClip : Object { }
+	public class AudioClip : Object {
+		public float length;
+	}
 
 	public class AudioSource : Behaviour {
 		public AudioClip clip;
 		public bool mute, loop;
 		/// <summary>The clip last started, by Play or PlayOneShot; nothing is heard.</summary>
 		public AudioClip playing;
+		AudioClip played;
+		float started;
 
-		public void Play () { playing = clip; }
+		/// <summary>Whether the clip that Play started is still running: a looping one runs until stopped. One-shots don't count, as in Unity.</summary>
+		public bool isPlaying { get { return played != null && (loop || Time.time < started + played.length); } }
+		/// <summary>Seconds into the clip that Play started.</summary>
+		public float time { get { return isPlaying && played.length > 0 ? (Time.time - started) % played.length : 0; } }
+
+		public void Play () { playing = played = clip; started = Time.time; }
 		public void PlayOneShot (AudioClip clip) { playing = clip; }
 	}
 
@@ -149,6 +158,14 @@ namespace UnityEngine {
 		public GUIStyle label = new GUIStyle(), box = new GUIStyle();
 	}
 
+	public enum EventType { Repaint = 7, Layout = 8 }
+
+	/// <summary>The GUI event that OnGUI is called for; each frame has a Layout and a Repaint.</summary>
+	public class Event {
+		public static Event current;
+		public EventType type;
+	}
+
 	public static class GUI {
 		static GUISkin chosen, standard = new GUISkin();
 
@@ -158,7 +175,7 @@ namespace UnityEngine {
 		/// <summary>Null stands for the default skin.</summary>
 		public static GUISkin skin { get { return chosen ?? standard; } set { chosen = value; } }
 
-		public static void Label (Rect position, string text) { drawn.Add("Label " + position + " " + text); }
-		public static void Box (Rect position, string text) { drawn.Add("Box " + position + " " + text); }
+		public static void Label (Rect position, string text) { if (Event.current.type == EventType.Repaint) drawn.Add("Label " + position + " " + text); }
+		public static void Box (Rect position, string text) { if (Event.current.type == EventType.Repaint) drawn.Add("Box " + position + " " + text); }
 	}
 }

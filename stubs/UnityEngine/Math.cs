@@ -53,6 +53,9 @@ namespace UnityEngine {
 
 		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
 
+		public void Set (float new_x, float new_y, float new_z, float new_w) { x = new_x; y = new_y; z = new_z; w = new_w; }
+		public static float Dot (Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
+
 		public static Quaternion Euler (float x, float y, float z) {
 			return Axis(0, 1, 0, y) * Axis(1, 0, 0, x) * Axis(0, 0, 1, z);
 		}
@@ -149,6 +152,7 @@ namespace UnityEngine {
 		public static float InverseLerp (float a, float b, float value) { return a != b ? Clamp01((value - a) / (b - a)) : 0; }
 		public static float Sin (float f) { return (float)Math.Sin(f); }
 		public static float Cos (float f) { return (float)Math.Cos(f); }
+		public static float Sqrt (float f) { return (float)Math.Sqrt(f); }
 	}
 
 	public static class Random {
