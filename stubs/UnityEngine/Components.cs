@@ -116,7 +116,7 @@ namespace UnityEngine {
 		AudioClip played;
 		float started;
 
-		/// <summary>Whether the clip that Play started is still running: a looping one runs until stopped. One-shots don't count, as in Unity.</summary>
+		/// <summary>Whether the clip that Play started is still running: a looping one never ends. One-shots don't count, as in Unity.</summary>
 		public bool isPlaying { get { return played != null && (loop || Time.time < started + played.length); } }
 		/// <summary>Seconds into the clip that Play started.</summary>
 		public float time { get { return isPlaying && played.length > 0 ? (Time.time - started) % played.length : 0; } }
