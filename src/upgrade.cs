@@ -18,16 +18,17 @@ public class upgrade : MonoBehaviour {
 		public GameObject buy_btn;
 		public AudioSource audio;
 		public AudioClip buttonSound;
-		GameObject Coinner;
-		GameObject Lockerr;
-		GameObject BuyBtnn;
+		GameObject currencyCost;
+		GameObject lockedSign;
+		GameObject buyButton;
 		RaycastHit hit = new RaycastHit();
 		Ray ray = new Ray();
 		
 		/// <summary>
-		/// 1-based index of the shown car; carstatus, coastofVehicle and vehicleNames use RR-1.
+		/// 1-based index of the shown car; carstatus, coastofVehicle and vehicleNames use
+		/// shownVehicle-1.
 		/// </summary>
-		int RR = 1;
+		int shownVehicle = 1;
 		public string[] vehicleNames;
 		public GUISkin hudGUI2;
 		bool clickable = true;
@@ -47,9 +48,9 @@ public class upgrade : MonoBehaviour {
 		audio.PlayOneShot (buttonSound);
 	// Overwrites the saved currency every time the garage opens.
 	Globalvar.currency = 50000;
-		Coinner = GameObject.Find ("currency_cost");
-		Lockerr = GameObject.Find ("Locked");
-		BuyBtnn = GameObject.Find ("buy_btn");
+		currencyCost = GameObject.Find ("currency_cost");
+		lockedSign = GameObject.Find ("Locked");
+		buyButton = GameObject.Find ("buy_btn");
 			presentVehicle = GameObject.Find("AllVehicles");
 		clickable = true;
 			
@@ -116,32 +117,32 @@ public class upgrade : MonoBehaviour {
 				
 				if(Physics.Raycast (ray,out hit))
 				{
-					if(hit.transform.name == "vehicle"+RR && carstatus[RR-1] == "unlocked"){
-						Globalvar.carUpgrade = RR;
+					if(hit.transform.name == "vehicle"+shownVehicle && carstatus[shownVehicle-1] == "unlocked"){
+						Globalvar.carUpgrade = shownVehicle;
 						Loading.loadNow = false;
 						Loading.levelName = "lvl2";
 						Application.LoadLevel("Loading");
 					}
 					// The coin check and deduction run only for the shown car; a car already
 					// unlocked can still be bought again.
-					if(hit.transform.name == "buy_btn" && Globalvar.currency >= coastofVehicle[RR-1]){
-						Globalvar.currency = Globalvar.currency - coastofVehicle[RR-1];
-						carstatus [RR-1] = "unlocked";
-						if(RR == 2)
+					if(hit.transform.name == "buy_btn" && Globalvar.currency >= coastofVehicle[shownVehicle-1]){
+						Globalvar.currency = Globalvar.currency - coastofVehicle[shownVehicle-1];
+						carstatus [shownVehicle-1] = "unlocked";
+						if(shownVehicle == 2)
 						PlayerPrefs.SetString (GameEnums.Vehicles2Unlockedd,"unlocked");
-						if(RR == 3)
+						if(shownVehicle == 3)
 						PlayerPrefs.SetString (GameEnums.Vehicles3Unlockedd,"unlocked");
-						if(RR == 4)
+						if(shownVehicle == 4)
 						PlayerPrefs.SetString (GameEnums.Vehicles4Unlockedd,"unlocked");
-						if(RR == 5)
+						if(shownVehicle == 5)
 						PlayerPrefs.SetString (GameEnums.Vehicles5Unlockedd,"unlocked");
-						if(RR == 6)
+						if(shownVehicle == 6)
 						PlayerPrefs.SetString (GameEnums.Vehicles6Unlockedd,"unlocked");
-						if(RR == 7)
+						if(shownVehicle == 7)
 						PlayerPrefs.SetString (GameEnums.Vehicles7Unlockedd,"unlocked");
-						if(RR == 8)
+						if(shownVehicle == 8)
 						PlayerPrefs.SetString (GameEnums.Vehicles8Unlockedd,"unlocked");
-						if(RR == 9)
+						if(shownVehicle == 9)
 						PlayerPrefs.SetString (GameEnums.Vehicles9Unlockedd,"unlocked");
 					}
 					
@@ -155,8 +156,8 @@ public class upgrade : MonoBehaviour {
 						Application.LoadLevel("Store");
 						
 					}
-					if(hit.transform.name == "play_btn" && carstatus[RR-1] == "unlocked"){
-						Globalvar.carUpgrade = RR;
+					if(hit.transform.name == "play_btn" && carstatus[shownVehicle-1] == "unlocked"){
+						Globalvar.carUpgrade = shownVehicle;
 						Loading.loadNow = false;
 						Loading.levelName = "lvl2";
 						Application.LoadLevel("Loading");
@@ -171,19 +172,19 @@ public class upgrade : MonoBehaviour {
 						clickable=false;
 						StartCoroutine("clikablee");
 						// Leaving car 1 slides the prev button back on screen by 12 units.
-						if(RR == 1) {
+						if(shownVehicle == 1) {
 							iTween.MoveTo(prev_btn.gameObject, iTween.Hash("x", prev_btn.gameObject.transform.position.x + 12 , "time", 0.1,  "delay",0, "easetype", "easeInStrong"));
 						}
-						if(RR <= 9)
+						if(shownVehicle <= 9)
 						{
 							// Each car sits 12 units apart on x, so the whole row shifts by one
 							// slot.
 							iTween.MoveTo(presentVehicle, iTween.Hash("x", presentVehicle.transform.position.x - 12, "time", 0.5 ,  "delay",0, "easetype", "easeInStrong"));
-							RR = RR + 1;
+							shownVehicle = shownVehicle + 1;
 						}
 						// Past car 8 the next button slides off screen, leaving no way to go
 						// beyond car 9.
-						if(RR >= 9) {
+						if(shownVehicle >= 9) {
 							iTween.MoveTo(hit.transform.gameObject, iTween.Hash("x", hit.transform.gameObject.transform.position.x + 12 , "time", 0.5,  "delay",0, "easetype", "easeInStrong"));
 						}
 						
@@ -194,18 +195,18 @@ public class upgrade : MonoBehaviour {
 						audio.PlayOneShot (buttonSound);
 						clickable=false;
 						StartCoroutine("clikablee");
-						// ts[0] is the root transform, so ts[RR] is the shown car's child,
+						// ts[0] is the root transform, so ts[shownVehicle] is the shown car's child,
 						// provided children are in car order.
-						print(ts[RR].gameObject.transform.position.x+" :: "+RR);
-						if(RR == 9) {
+						print(ts[shownVehicle].gameObject.transform.position.x+" :: "+shownVehicle);
+						if(shownVehicle == 9) {
 							iTween.MoveTo(next_btn.gameObject, iTween.Hash("x", next_btn.gameObject.transform.position.x - 12 , "time", 0.1f,  "delay",0, "easetype", "easeInStrong"));
 						}
-						if(RR <= 9)
+						if(shownVehicle <= 9)
 						{
 							iTween.MoveTo(presentVehicle, iTween.Hash("x", presentVehicle.transform.position.x + 12, "time", 0.5 ,  "delay",0, "easetype", "easeInStrong"));
-							RR = RR - 1;
+							shownVehicle = shownVehicle - 1;
 						}
-						if(RR <= 1) {
+						if(shownVehicle <= 1) {
 							iTween.MoveTo(hit.transform.gameObject, iTween.Hash("x", hit.transform.gameObject.transform.position.x - 12 , "time", 0.5,  "delay",0, "easetype", "easeInStrong"));
 						}
 					}
@@ -217,17 +218,17 @@ public class upgrade : MonoBehaviour {
 
 			// Shows lock and buy buttons and hides the play buttons for a locked car; runs every
 			// frame.
-			if (carstatus[RR-1] == "unlocked"){
-				Lockerr.SetActive(false);
-				BuyBtnn.SetActive(false);
+			if (carstatus[shownVehicle-1] == "unlocked"){
+				lockedSign.SetActive(false);
+				buyButton.SetActive(false);
 				playBtn1.renderer.enabled=true;
 				playBtn2.renderer.enabled=true;
 				playBtn3.renderer.enabled=true;
 			}
 			else 
 			{
-				Lockerr.SetActive(true);
-				BuyBtnn.SetActive(true);
+				lockedSign.SetActive(true);
+				buyButton.SetActive(true);
 				playBtn1.renderer.enabled=false;
 				playBtn2.renderer.enabled=false;
 				playBtn3.renderer.enabled=false;
@@ -242,21 +243,21 @@ public class upgrade : MonoBehaviour {
 		GUI.skin = hudGUI2;
 		// Font sizes follow screen width, so text scales with the layout.
 		GUI.skin.box.fontSize = Screen.width / 30;
-		GUI.Box(new Rect(Screen.width / 1.50f,Screen.height/4.7f,Screen.width / 4,Screen.width/8),string.Empty + vehicleNames[RR-1]);
+		GUI.Box(new Rect(Screen.width / 1.50f,Screen.height/4.7f,Screen.width / 4,Screen.width/8),string.Empty + vehicleNames[shownVehicle-1]);
 
 		GUI.skin = hudGUI;
 		GUI.skin.box.fontSize = Screen.width / 40;
 		GUI.Box(new Rect(Screen.width / 5.8f,Screen.height/6.7f,Screen.width / 6,Screen.width/30),string.Empty +Globalvar.currency);
 		
 		// Car 1 has no price, so the cost box is shown only from car 2 on.
-		if(RR-1 >= 1)
+		if(shownVehicle-1 >= 1)
 		{
-			Coinner.transform.gameObject.SetActive(true);
-			GUI.Box(new Rect(Screen.width / 2.3f,Screen.height/1.4f,Screen.width / 6,Screen.width/30),string.Empty + coastofVehicle[RR-1]);
+			currencyCost.transform.gameObject.SetActive(true);
+			GUI.Box(new Rect(Screen.width / 2.3f,Screen.height/1.4f,Screen.width / 6,Screen.width/30),string.Empty + coastofVehicle[shownVehicle-1]);
 		}
-		else if(Coinner)
+		else if(currencyCost)
 		{
-			Coinner.transform.gameObject.SetActive(false);
+			currencyCost.transform.gameObject.SetActive(false);
 		}
 		
 	}
