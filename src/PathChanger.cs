@@ -6,8 +6,8 @@ public class PathChanger : MonoBehaviour {
 	GameObject curve1 ;
 	GameObject curve2 ;
 	GameObject p2;
-    int R;
-	int RC;
+    int nextCurveNum;
+	int keptFallingPath;
     public static GameObject newCurve;
 	public static GameObject pathHidded;
 	public static GameObject mainRef_dallelix =null;
@@ -38,8 +38,8 @@ public class PathChanger : MonoBehaviour {
 		newCurve=GameObject.Find("Turn0");
 		CurrentCurveTrigger =GameObject.Find("PathTrigger0");
 
-	   R= 0;
-	   RC=0;
+	   nextCurveNum= 0;
+	   keptFallingPath=0;
 	   LastCurveNum=0;
 
     }
@@ -68,9 +68,9 @@ public class PathChanger : MonoBehaviour {
 				print(currencyPickUp.coins%2+"timer "+_hudUI.Timer_dallelix);
 				// The integer Random.Range excludes its upper bound, hence the +1 so that maxPath
 				// can be picked.
-				R= Random.Range(minPath,maxPath+1);
-				// RC is either 1 or 2.
-				RC =Random.Range(1,3);
+				nextCurveNum= Random.Range(minPath,maxPath+1);
+				// Either 1 or 2: the falling path that stays.
+				keptFallingPath =Random.Range(1,3);
                 // Section names are "Turn" plus a number, so "Turn12" gives 12.
                 newCurveName= int.Parse( newCurve.name.Substring(4, newCurve.name.Length-4));
 				// Every trigger carrying this script needs a name of at least 12 characters, or
@@ -84,17 +84,17 @@ public class PathChanger : MonoBehaviour {
 				if(this.transform.name=="PathTrigger77"){
 				mainRef_dallelix=GameObject.Find("p77");
 				}
-				// Avoids reusing the section just placed; with maxPath 8, an R of 8 becomes 9 and
+				// Avoids reusing the section just placed; with maxPath 8, a pick of 8 becomes 9 and
 				// then 7.
-				if(R == newCurveName)
+				if(nextCurveNum == newCurveName)
 				{
-					R=R+1;
-					if(R>=maxPath+1){
-						R=R-2;
+					nextCurveNum=nextCurveNum+1;
+					if(nextCurveNum>=maxPath+1){
+						nextCurveNum=nextCurveNum-2;
 					}
 				}
-				print("Coming obj is "+R);
-				newCurve=GameObject.Find("Turn"+R);
+				print("Coming obj is "+nextCurveNum);
+				newCurve=GameObject.Find("Turn"+nextCurveNum);
 				
 				
 				// The end point is lifted out of its section before the new section is moved onto
@@ -106,18 +106,18 @@ public class PathChanger : MonoBehaviour {
 				mainRef_dallelix.transform.parent= CurrentCurveTrigger.transform.parent;
 				
 				
-				CurrentCurveTrigger =GameObject.Find("PathTrigger"+R);
-				mainRef_dallelix=GameObject.Find("p"+R);
+				CurrentCurveTrigger =GameObject.Find("PathTrigger"+nextCurveNum);
+				mainRef_dallelix=GameObject.Find("p"+nextCurveNum);
 				
 			
 				
-				GameObject g1 = GameObject.Find("Obstacles"+R+"_1");
-				GameObject g2 = GameObject.Find("Obstacles"+R+"_2");
-				GameObject g3 = GameObject.Find("Obstacles"+R+"_3");
-				GameObject g4 = GameObject.Find("Obstacles"+R+"_4");
+				GameObject g1 = GameObject.Find("Obstacles"+nextCurveNum+"_1");
+				GameObject g2 = GameObject.Find("Obstacles"+nextCurveNum+"_2");
+				GameObject g3 = GameObject.Find("Obstacles"+nextCurveNum+"_3");
+				GameObject g4 = GameObject.Find("Obstacles"+nextCurveNum+"_4");
 				//deactivating the falling pcath
 				if(ChildFallingPath1){
-					if(RC==1){
+					if(keptFallingPath==1){
 						ChildFallingPath2.gameObject.SetActive(false);
 						pathHidded = ChildFallingPath2;
 					}else{ 
