@@ -34,7 +34,7 @@ public class _hudUI : MonoBehaviour
     // Use this for initialization
     RaceUIMobileSample _instance;
     public float PlayerSpeed;
-    double  distancee ;
+    double  distance ;
     public static bool ShowWrongWay = false;
     public static float Timer_dallelix; //timer
     public static bool ShowAir = false; //airborn?
@@ -46,7 +46,7 @@ public class _hudUI : MonoBehaviour
         CarCollider.openGates = true;
         ShowAir = false;
         ShowWrongWay = false;
-        distancee=0;
+        distance=0;
         currencyPickUp.coins = 0;
         PlayerChecked = false;
 
@@ -80,7 +80,7 @@ public class _hudUI : MonoBehaviour
 
     }
     /// <summary>
-    /// OnGUI runs for several events per frame; distancee grows only on the Repaint, once a frame.
+    /// OnGUI runs for several events per frame; distance grows only on the Repaint, once a frame.
     /// </summary>
     void OnGUI()
     {
@@ -99,10 +99,10 @@ public class _hudUI : MonoBehaviour
         if (!ShowWrongWay && Time.timeScale != 0 && Event.current.type == EventType.Repaint)
         {
             // Metres travelled this frame: the speed is in km/h.
-            distancee += _instance.PlayerSpeed / 3.6f * Time.deltaTime;
+            distance += _instance.PlayerSpeed / 3.6f * Time.deltaTime;
         }
 
-        roundedDistance = (int)System.Math.Round(distancee, 0);
+        roundedDistance = (int)System.Math.Round(distance, 0);
         GUI.Label(new Rect(Screen.width / 2.8f, Screen.height / 270, 199.98f, 36.19f),": " +roundedDistance);
         GUI.skin = hudGUI2;
         GUI.skin.label.fontSize = Screen.width/35;
