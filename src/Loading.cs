@@ -10,8 +10,8 @@ public class Loading : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// -1 keeps the screen on during loading.
-		Screen.sleepTimeout=-1;
+		// Keeps the screen on during loading.
+		Screen.sleepTimeout=SleepTimeout.NeverSleep;
 		if(MTSAdsManager.Instance)
 			MTSAdsManager.Instance.ShowAd(GameState.MENU);
 		StartCoroutine("loadLevel");

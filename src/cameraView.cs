@@ -6,8 +6,8 @@ public class cameraView : MonoBehaviour {
 	public static RacingGameKit.Race_Camera _racecam;
 	private int count = 0;
 	void Start () {
-		// A sleep timeout of -1 keeps the screen from dimming during a race.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen from dimming during a race.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
         if (OBMENOAdsManager.Instance != null)
         {
             OBMENOAdsManager.Instance.ShowAd(GameState.MENU);
