@@ -88,10 +88,10 @@ public class _hudUI : MonoBehaviour
         GUI.skin = hudGUI; // skin for gui
         // Font size scales with screen width: 1050 pixels wide gives size 30.
         GUI.skin.label.fontSize = Screen.width / 35;
-        GUI.Label(new Rect(Screen.width / 1.74f, Screen.height / 250, 199.98f, 36.19f), "" + string.Format("{0:0}", _instance.PlayerSpeed));//player speed
+        GUI.Label(new Rect(Screen.width / 1.74f, Screen.height / 250, 199.98f, 36.19f), string.Format("{0:0}", _instance.PlayerSpeed));//player speed
         cameraView.vehSpeed = _instance.PlayerSpeed;
 
-        GUI.Label(new Rect(Screen.width / 1.4f, Screen.height / 250, 199.98f, 36.19f), "" + _instance.FormatTime(_RaceManager.TimeTotal, false, 2));//format time 
+        GUI.Label(new Rect(Screen.width / 1.4f, Screen.height / 250, 199.98f, 36.19f), _instance.FormatTime(_RaceManager.TimeTotal, false, 2));//format time 
         // Race time divided by 70, rounded to two places: 140 seconds gives 2.
         Timer_dallelix = (float)System.Math.Round(_RaceManager.TimeTotal / 70d, 2);
         // No distance builds up while going the wrong way or while the game is paused at timeScale

@@ -37,7 +37,7 @@ public class collisionDetaction : MonoBehaviour {
 	void OnTriggerStay(Collider obj){
 				
 		if(obj.gameObject.tag == "side" || obj.gameObject.tag == "AI"){
-			fire.transform.position = new Vector3(transform.position.x,transform.position.y,transform.position.z);//track object transform
+			fire.transform.position = transform.position;//track object transform
 			hit = true;
 			timer = timer + Time.deltaTime;
 			Dec_health=-2F;

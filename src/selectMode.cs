@@ -87,8 +87,7 @@ public class selectMode : MonoBehaviour {
 			if (Physics.Raycast(ray,out hit))
 			{
 				if(hit.collider.transform.position.z < -7.5f){
-					string r = hit.collider.name;
-					switch (r)	{				
+					switch (hit.collider.name)	{				
 					case "career": 
 								Debug.Log("circuit");
 								Globalvar.gamestates = "circuit";

@@ -39,7 +39,7 @@ public class upgrade : MonoBehaviour {
 
 	void Start () {
 
-		if ((bool)OBMENOAdsManager.Instance)
+		if (OBMENOAdsManager.Instance)
 		{
 			OBMENOAdsManager.Instance.ShowAd (GameState.MENU);
 		}
@@ -243,7 +243,7 @@ public class upgrade : MonoBehaviour {
 		GUI.skin = hudGUI2;
 		// Font sizes follow screen width, so text scales with the layout.
 		GUI.skin.box.fontSize = Screen.width / 30;
-		GUI.Box(new Rect(Screen.width / 1.50f,Screen.height/4.7f,Screen.width / 4,Screen.width/8),string.Empty + vehicleNames[shownVehicle-1]);
+		GUI.Box(new Rect(Screen.width / 1.50f,Screen.height/4.7f,Screen.width / 4,Screen.width/8),vehicleNames[shownVehicle-1]);
 
 		GUI.skin = hudGUI;
 		GUI.skin.box.fontSize = Screen.width / 40;

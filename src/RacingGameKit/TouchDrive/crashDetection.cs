@@ -45,7 +45,7 @@ namespace RacingGameKit.TouchDrive {
 		}
 		
 		void _placeCrashCam(){
-			crashCam.transform.position = new Vector3(crashpos.transform.position.x,crashpos.transform.position.y,crashpos.transform.position.z);
+			crashCam.transform.position = crashpos.transform.position;
 		crashCam.camera.enabled = true ;
 		_camera.camera.enabled =false;
 			// The crash camera starts at the crashpos marker and glides to the car over 4 seconds.
